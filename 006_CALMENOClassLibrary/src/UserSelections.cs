@@ -1,0 +1,9 @@
+namespace CALMENO.ClassLibrary
+{
+	/// <summary>
+	/// A type with no members.
+	/// </summary>
+	internal class UserSelections
+	{
+	}
+}
