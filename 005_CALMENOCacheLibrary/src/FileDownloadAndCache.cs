@@ -141,7 +141,7 @@ namespace CALMENO.CacheLibrary
                 Date = DateTime.Now,
                 Id = Guid.NewGuid(),
                 Key = url,
-                LifeTime = CacheDefinitions.Cards.GetLifeTime() ?? TimeSpan.FromMinutes(1)
+                LifeTime = CacheDefinitions.Image.GetLifeTime() ?? TimeSpan.FromMinutes(1)
             };
 
             // Loops until non-empty bytes arrive or the attempt limit is reached; each pass calls

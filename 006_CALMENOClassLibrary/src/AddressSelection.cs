@@ -1,4 +1,3 @@
-using CALMENO.ClassLibrary.Interfaces;
 
 namespace CALMENO.ClassLibrary
 {

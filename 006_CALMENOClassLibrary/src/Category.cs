@@ -1,4 +1,3 @@
-using CALMENO.ClassLibrary.Interfaces;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.ComponentModel;

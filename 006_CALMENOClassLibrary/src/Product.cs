@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using CALMENO.ClassLibrary.Interfaces;
 using CALMENO.ClassLibrary.Static;
 
 namespace CALMENO.ClassLibrary

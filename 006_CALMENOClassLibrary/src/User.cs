@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using CALMENO.ClassLibrary.Interfaces;
 
 namespace CALMENO.ClassLibrary
 {

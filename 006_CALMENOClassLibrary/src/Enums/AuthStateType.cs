@@ -222,6 +222,8 @@ namespace CALMENO.ClassLibrary.Enums
 
     public enum PickUpCompany
     {
+        Undefined = -1,
+
         /// <summary>
         /// The Description text differs from the member name, so use GetString or
         /// GetEnumDescription for display, never ToString.
