@@ -116,7 +116,7 @@ namespace CALMENO.ClassLibrary
             var Month = Date.Month;
             var Day = Date.Day;
             var DayofWeek = CalendarStatic.EuDayOfWeek(Date);
-            DeliveryRule deliveryRule = new DeliveryRule();
+            DeliveryRule deliveryRule = null;
             if (ZoneAddr==null)
             {
                 ZoneAddr = MainZoneAddr;

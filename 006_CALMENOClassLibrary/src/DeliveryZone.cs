@@ -143,7 +143,8 @@ namespace CALMENO.ClassLibrary
                                 // "Mon-Wed".
                                 if (workDay.WkDay - curInt > 1)
                                 {
-                                    reseult += string.IsNullOrEmpty(reseult) ?
+                                    if (current != string.Empty)
+                                        reseult += string.IsNullOrEmpty(reseult) ?
                                                                     current + (string.IsNullOrEmpty(lastday) ? string.Empty : "-" + lastday) :
                                                                     "," + current + (string.IsNullOrEmpty(lastday) ? string.Empty : "-" + lastday);
                                     current = CalendarStatic.DayShortNames[workDay.WkDay];
