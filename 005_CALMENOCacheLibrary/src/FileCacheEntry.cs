@@ -18,7 +18,7 @@ namespace CALMENO.CacheLibrary
             {
                 // The name is derived from Id, so it never needs storing in the index and stays
                 // stable across reloads.
-                return $"{Id.ToString().Replace("-","").GetHashCode()}.ca";
+                return $"{Id.ToString().Replace("-","")}.ca";
             }
         }
     }

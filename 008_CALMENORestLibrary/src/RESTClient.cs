@@ -17,7 +17,7 @@ namespace CALMENO.RestLibrary
         internal readonly string prefix = "https";
         internal readonly string restbase = "api.bakery-service.example";
         internal readonly string version = "1.3";
-        internal string resturi => $"{prefix}://{restbase}/v{version}/";
+        internal string resturi => Environment.GetEnvironmentVariable("CALMENO_REST_URI") ?? $"{prefix}://{restbase}/v{version}/";
 
         private FlurlClient _flurlClient;
         public string Token { private get; set; }
