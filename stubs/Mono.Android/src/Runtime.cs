@@ -43,18 +43,15 @@ namespace Android.Runtime {
 	public struct JValue {
 		[FieldOffset (0)] bool z;
 		[FieldOffset (0)] int i;
-		[FieldOffset (0)] long j;
 		[FieldOffset (0)] IntPtr l;
 
 		public JValue (bool value) { this = default; z = value; }
 		public JValue (int value) { this = default; i = value; }
-		public JValue (long value) { this = default; j = value; }
 		public JValue (IntPtr value) { this = default; l = value; }
 
 		internal object Get (char kind) => kind switch {
 			'Z' => z,
 			'I' => i,
-			'J' => j,
 			'L' => l,
 			_ => throw new NotSupportedException ($"JNI type '{kind}' is not carried by this stand-in"),
 		};
