@@ -118,7 +118,9 @@ namespace CALMENO.RestLibrary
                 var Request = _flurlClient.Request()
                                 .AppendPathSegment(pathsegment)
                                 .WithHeader("Accept", "application/json");
-                if (auth)
+                // The header is added only with a non-empty token, so skipauthifnotavailable
+                // yields a request with no Authorization header.
+                if (auth && !string.IsNullOrEmpty(Token))
                 {
                     Request = Request.WithHeader("Authorization", "Bearer " + this.Token);
                 }
@@ -192,8 +194,7 @@ namespace CALMENO.RestLibrary
                 var Request = _flurlClient.Request()
                                 .AppendPathSegment(pathsegment)
                                 .WithHeader("Content-Type", bson ? "application/bson" : "application/json");
-                // Here the header is added only with a non-empty token, so skipauthifnotavailable
-                // yields a request with no Authorization header.
+                // As in Get, the header is added only with a non-empty token.
                 if (auth && !string.IsNullOrEmpty(Token))
                 {
                     Request = Request.WithHeader("Authorization", "Bearer " + this.Token);

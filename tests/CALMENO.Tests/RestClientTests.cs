@@ -54,7 +54,7 @@ namespace CALMENO.Tests
 
             Assert.Equal(HttpStatusCode.OK, (await anonymous.Get("a", auth: true, skipauthifnotavailable: true)).HttpStatusCode);
             Assert.Equal(HttpStatusCode.OK, (await anonymous.Post("b", "{}", auth: true, skipauthifnotavailable: true)).HttpStatusCode);
-            http.ShouldHaveCalled("*/a").Times(1);
+            http.ShouldHaveCalled("*/a").WithoutHeader("Authorization").Times(1);
             http.ShouldHaveCalled("*/b").WithoutHeader("Authorization").Times(1);
         }
 
