@@ -129,7 +129,7 @@ namespace CALMENO.CacheLibrary
             //save to db
             //return
 
-            var retrycount = (withretry ? 1 : 3);
+            var retrycount = (withretry ? 3 : 1);
             var cached = false;
             byte[] bytes = null;
             int counter = 0;

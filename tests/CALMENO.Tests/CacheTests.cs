@@ -83,7 +83,7 @@ namespace CALMENO.Tests
             var cache = NewCache();
 
             Assert.Equal("png-bytes", Encoding.UTF8.GetString(await cache.GetImageFileBytes(url, cache: false)));
-            Assert.Null(await cache.GetImageFileBytes(url, withretry: true));
+            Assert.Null(await cache.GetImageFileBytes(url));
 
             Assert.Empty(Directory.GetFiles(dir));
         }
