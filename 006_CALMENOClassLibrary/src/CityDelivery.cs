@@ -519,8 +519,9 @@ namespace CALMENO.ClassLibrary
             {
                 ZoneId = MainZoneAddr;
             }
-            // A null cost tier throws here, because .Cost is read on the result.
-            if (SelectedCostByPromo(cartsum, ZoneId, promocode).Cost > 0)
+            // A cart below every tier has no cost tier yet, and is still short of free delivery.
+            var cost = SelectedCostByPromo(cartsum, ZoneId, promocode);
+            if (cost == null || cost.Cost > 0)
             {
                 if (SelfDelivery)
                     return 0;

@@ -57,7 +57,7 @@ namespace CALMENO.ClassLibrary
                 // Same-day filter: with MininunMinBeforeInterval = 90 at 10:40 the check time is
                 // 12:10, so only intervals starting at hour 13 or later remain. Minutes of
                 // StartHour are ignored.
-                if (CheckMininunMins || MininunMinBeforeInterval > 0)
+                if (CheckMininunMins)
                 {
                     DateTime checkDate = DateTime.Now;
                     checkDate = checkDate.AddMinutes(MininunMinBeforeInterval);

@@ -294,7 +294,7 @@ namespace CALMENO.ClassLibrary
                 else
                     return false;
             }
-			if (MainSalePrice != null || MainSalePrice > 0)
+			if (MainSalePrice != null && MainSalePrice > 0)
 				return true;
 			else
 				return false;

@@ -128,7 +128,9 @@ namespace CALMENO.Tests
             Assert.Equal(new[] { "нет", "мало", "достаточно", "много" },
                 new[] { 0, 5, 41, 150 }.Select(q => Item("X", 1, quantity: q).GetQuantityStringForCityID(City)));
 
-            var cake = Item("CAKE", 1000);
+            var cake = Item("CAKE", 1000, 0);
+            Assert.False(cake.IsSale(City));
+            Assert.True(Item("SALE", 1000, 800).IsSale(City));
             Assert.True(cake.InStockForCity(City));
             Assert.False(cake.InStockForCity(2));
             cake.ExludedCitys.Add(new CityId { CId = City });

@@ -123,6 +123,14 @@ namespace CALMENO.Tests
             var intervals = rule.GetIntervalsByOrdered(DateTime.Today.AddDays(1));
 
             Assert.Equal(new[] { "09:00 - 12:00", "09:00 - 10:00", "10:00 - 11:00", "15:00 - 18:00" }, intervals.Select(i => i.Name));
+            // Today, with the minutes check off, an interval from hour 0 stays offered; with it
+            // on, it has started already at any hour.
+            rule.IntervalGroup.Intervals = new List<Interval> { Slot(0, 2) };
+            rule.MininunMinBeforeInterval = 60;
+            Assert.Single(rule.GetIntervalsByOrdered(DateTime.Today));
+            rule.CheckMininunMins = true;
+            Assert.Empty(rule.GetIntervalsByOrdered(DateTime.Today));
+
             Assert.Equal("09:00 - 12:30 (150Р)", new Interval { StartHour = 9, EndHour = 12, EndMunute = 30, IntervalCost = 150 }.Name);
         }
 
@@ -150,6 +158,7 @@ namespace CALMENO.Tests
             Assert.Equal(3000, city.FreeMinSumByPromocode(null, promo));
             Assert.Equal(800, city.SumForFreeByPromo(2200, null, promo));
             Assert.Equal(0, city.SumForFreeByPromo(3500, null, null));
+            Assert.Equal(2800, city.SumForFreeByPromo(200, null, null));
 
             city.DeliveryСostsPromoOverride = true;
             Assert.Equal(0, city.SelectedCostByPromo(1500, null, promo).Cost);

@@ -14,8 +14,9 @@ namespace CALMENO.ClassLibrary.Static
 		{
 			int P = poly.Count();
 
-			// Appends a copy of the first vertex to close the ring. This changes the caller's
-			// list, and an empty polygon throws here.
+			// Appends a copy of the first vertex to a copy of the list to close the ring, so the
+			// caller's list stays as it is; an empty polygon throws here.
+			poly = poly.ToList();
 			poly.Add(new List<double>() {
 				poly[0].First(), poly[0].Last()
 			});
