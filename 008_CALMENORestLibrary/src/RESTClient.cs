@@ -150,7 +150,8 @@ namespace CALMENO.RestLibrary
                 return new RESTResponse()
                 {
                     HttpStatusCode = (HttpStatusCode)response.StatusCode,
-                    ResponseData = packed ? CALMENO.RestLibrary.Compress.Unzip(Convert.FromBase64String(responsestring.Substring(1, responsestring.Length - 2))) : responsestring
+                    // Only a 200 reply with a body is packed; error replies keep their own text.
+                    ResponseData = packed && response.StatusCode == 200 && !string.IsNullOrEmpty(responsestring) ? CALMENO.RestLibrary.Compress.Unzip(Convert.FromBase64String(responsestring.Substring(1, responsestring.Length - 2))) : responsestring
                 };
             }
             catch (FlurlHttpTimeoutException)
@@ -221,7 +222,7 @@ namespace CALMENO.RestLibrary
                 return new RESTResponse()
                 {
                     HttpStatusCode = (HttpStatusCode)response.StatusCode,
-                    ResponseData = packed ? Compress.Unzip(Convert.FromBase64String(responsestring)) : responsestring
+                    ResponseData = packed && response.StatusCode == 200 ? Compress.Unzip(Convert.FromBase64String(responsestring)) : responsestring
                 };
             }
             catch (FlurlHttpTimeoutException)

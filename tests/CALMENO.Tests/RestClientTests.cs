@@ -80,11 +80,16 @@ namespace CALMENO.Tests
             const string text = "{\"Name\":\"Торт «Наполеон»\"}";
             var packed = Convert.ToBase64String(Compress.Zip(text));
             using var http = new HttpTest();
-            http.RespondWith("\"" + packed + "\"").RespondWith(packed);
+            http.RespondWith("\"" + packed + "\"").RespondWith(packed).RespondWith("", 404).RespondWith("no such city", 400);
 
             Assert.Equal(text, (await client.Get("products/7", auth: true, packed: true)).ResponseData);
             Assert.Equal(text, (await client.Post("products/7", text, auth: true, packed: true)).ResponseData);
             http.ShouldHaveCalled("*/products/7").WithQueryParam("packed", "true").Times(2);
+
+            // Error replies are not packed: their status and text come back as they are.
+            Assert.Equal(HttpStatusCode.NotFound, (await client.Get("products/8", auth: true, packed: true)).HttpStatusCode);
+            var refused = await client.Post("cities/0", "{}", auth: true, packed: true);
+            Assert.Equal((HttpStatusCode.BadRequest, "no such city"), (refused.HttpStatusCode, refused.ResponseData));
         }
 
         [Fact]
