@@ -27,7 +27,7 @@ namespace CALMENO.Logging
                               retainedFileCountLimit: 7)
                 .CreateLogger();
 
-            Log.Information("Started new serilogger {SERILOG} on file {FILE}");
+            Log.Information("Started new serilogger {SERILOG} on file {FILE}", Log.Logger, _Path);
         }
 
         public void LogInfo(string info = null, object obj = null, [CallerFilePath] string callerFilePath = null, [CallerMemberName] string callerMemberName = null)
