@@ -31,7 +31,7 @@ var abHandle = JavaHost.NewObject ("com/galvorio/hianalytics/ab/bc/ik/cd/ab", ne
 	["run.()V"] = a => ++runs,
 });
 
-// App side: the analytics binding (parts 002 and 003).
+// App side: the analytics binding.
 var bc = Java.Lang.Object.GetObject<Bc> (bcHandle, JniHandleOwnership.TransferLocalRef)!;
 Console.WriteLine ($"bc: ab() = {bc.Ab ()}, ab(\"visitor\") = {bc.Ab ("visitor")}, bc() = {bc.InvokeBc ()}, cd() = {bc.Cd ()}, de() = {bc.De ()}");
 var job = Java.Lang.Object.GetObject<IAb> (abHandle, JniHandleOwnership.TransferLocalRef)!;
