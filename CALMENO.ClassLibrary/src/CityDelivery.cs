@@ -123,7 +123,7 @@ namespace CALMENO.ClassLibrary
             }
             if (SelfDelivery)
             {
-                var curZone = new CitySelfAddress();
+                CitySelfAddress curZone;
                 // With one zone only, the first entry is used and ZoneAddr is ignored.
                 if(MultiZoneDelivery)
                 {
@@ -139,10 +139,10 @@ namespace CALMENO.ClassLibrary
                     // year. An exception takes priority over the weekday calendar.
                     if (curZone.DeliveryExclutionDates.Where(dex => dex.ExcludedDates.Where(d => d.Date.Month == Month && d.Date.Day == Day).Count() > 0).Count() > 0)
                     {
-                        var curDelWkDay = curZone.DeliveryExclutionDates.Where(dex => dex.ExcludedDates.Where(d => d.Date.Month == Month && d.Date.Day == Day).Count() > 0).FirstOrDefault();
+                        var curExclDate = curZone.DeliveryExclutionDates.Where(dex => dex.ExcludedDates.Where(d => d.Date.Month == Month && d.Date.Day == Day).Count() > 0).FirstOrDefault();
                         // A matching exception with no DeliveryRule closes the day, because the
                         // rule stays null.
-                        if (curDelWkDay != null && curDelWkDay.DeliveryRule != null)
+                        if (curExclDate != null && curExclDate.DeliveryRule != null)
                         {
                             bool endPrev = false;
                             if (curZone.EndofPreviousAsCurrent)
@@ -163,7 +163,7 @@ namespace CALMENO.ClassLibrary
                                             endPrev = true;
                                         }
                                     }
-                                    else if (curDelWkDay.DeliveryRule.OrderBeforeMaxHour < DateTime.Now.Hour)
+                                    else if (curExclDate.DeliveryRule.OrderBeforeMaxHour < DateTime.Now.Hour)
                                     {
                                         endPrev = true;
                                     }
@@ -173,13 +173,13 @@ namespace CALMENO.ClassLibrary
                             // Exception entries use DeliveryRuleCurrentDate, while the weekday
                             // branch below uses DeliveryRuleCurrentDay. If the current-day rule is
                             // null, the normal rule is used.
-                            if ((Date == DateTime.Today || endPrev) && curDelWkDay.DeliveryRuleCurrentDate != null)
+                            if ((Date == DateTime.Today || endPrev) && curExclDate.DeliveryRuleCurrentDate != null)
                             {
-                                deliveryRule = curDelWkDay.DeliveryRuleCurrentDate;
+                                deliveryRule = curExclDate.DeliveryRuleCurrentDate;
                             }
                             else
                             {
-                                deliveryRule = curDelWkDay.DeliveryRule;
+                                deliveryRule = curExclDate.DeliveryRule;
                             }
                         }
                         else
@@ -234,7 +234,7 @@ namespace CALMENO.ClassLibrary
             {
                 // Delivery zones skip the end-of-previous-day handling. Their current-day rules
                 // are never used here.
-                var curZone = new DeliveryZone();
+                DeliveryZone curZone;
                 if(MultiZoneDelivery)
                 {
                     curZone = DeliveryZones.Where(z=>z.Id == ZoneAddr.Value).FirstOrDefault();
@@ -247,10 +247,10 @@ namespace CALMENO.ClassLibrary
                 {
                     if (curZone.DeliveryExclutionDates.Where(dex => dex.ExcludedDates.Where(d => d.Date.Month == Month && d.Date.Day == Day).Count() > 0).Count() > 0)
                     {
-                        var curDelWkDay = curZone.DeliveryExclutionDates.Where(dex => dex.ExcludedDates.Where(d => d.Date.Month == Month && d.Date.Day == Day).Count() > 0).FirstOrDefault();
-                        if (curDelWkDay != null && curDelWkDay.DeliveryRule != null)
+                        var curExclDate = curZone.DeliveryExclutionDates.Where(dex => dex.ExcludedDates.Where(d => d.Date.Month == Month && d.Date.Day == Day).Count() > 0).FirstOrDefault();
+                        if (curExclDate != null && curExclDate.DeliveryRule != null)
                         {
-                            deliveryRule = curDelWkDay.DeliveryRule;
+                            deliveryRule = curExclDate.DeliveryRule;
                         }
                         else
                         {
@@ -284,7 +284,7 @@ namespace CALMENO.ClassLibrary
             {
                 ZoneAddr = MainZoneAddr;
             }
-            var dateses = new List<DateTime>();
+            var dates = new List<DateTime>();
             if (Adddays == null)
                 Adddays = 0;
             // The start is moved past the cutoff-hour offset and any closed days. If it passes
@@ -298,15 +298,15 @@ namespace CALMENO.ClassLibrary
                 if (DateAvailable(curDate, ZoneAddr.Value))
                 {
                     if(!getexcluded)
-                    dateses.Add(curDate);
+                    dates.Add(curDate);
                 }
                 else
                 {
                     if (getexcluded)
-                        dateses.Add(curDate);
+                        dates.Add(curDate);
                 }
             }
-            return dateses;
+            return dates;
         }
 
         /// <summary>
@@ -320,23 +320,23 @@ namespace CALMENO.ClassLibrary
                 ZoneAddr = MainZoneAddr;
             }
             int intervals = 0;
-            var curZone1 = GetDeliveryRule(DateTime.Today, ZoneAddr);
-            if (curZone1 != null)
+            var curRule = GetDeliveryRule(DateTime.Today, ZoneAddr);
+            if (curRule != null)
             {
                 var hour = DateTime.Now.Hour;
                 // At or after WorkingHour, AddDaysOutWH is used. Between WorkingHourNextDay and
                 // WorkingHour, the offset is fixed at 1. Before both, AddDaysInWH is used.
-                if (hour>=curZone1.WorkingHour)
+                if (hour>=curRule.WorkingHour)
                 {
-                    intervals = curZone1.AddDaysOutWH;
+                    intervals = curRule.AddDaysOutWH;
                 }
-                else if (curZone1.WorkingHourNextDay != 0 && hour >= curZone1.WorkingHourNextDay)
+                else if (curRule.WorkingHourNextDay != 0 && hour >= curRule.WorkingHourNextDay)
                 {
                     intervals = 1;
                 }
                 else
                 {
-                    intervals = curZone1.AddDaysInWH;
+                    intervals = curRule.AddDaysInWH;
                 }
 
             }
@@ -361,47 +361,47 @@ namespace CALMENO.ClassLibrary
             var hour = DateTime.Now.Hour;
             var days = (date - DateTime.Today).Days;
 
-            var curZone1 = GetDeliveryRule(date, ZoneAddr);
-            if (curZone1 != null)
+            var curRule = GetDeliveryRule(date, ZoneAddr);
+            if (curRule != null)
             {
-                if (days >= curZone1.OrderBeforeDays)
+                if (days >= curRule.OrderBeforeDays)
                 {
                     // For today, ordering before both cutoffs needs AddDaysInWH of 0. Otherwise
                     // AddDaysOutWH must also be 0.
                     if (days == 0)
                     {
-                        if (hour < curZone1.WorkingHour && days >= curZone1.AddDaysInWH)
+                        if (hour < curRule.WorkingHour && days >= curRule.AddDaysInWH)
                         {
-                            if (curZone1.WorkingHourNextDay == 0 || hour < curZone1.WorkingHourNextDay)
+                            if (curRule.WorkingHourNextDay == 0 || hour < curRule.WorkingHourNextDay)
                             {
-                                return curZone1.GetIntervalsByOrdered(date).Count() > 0;
+                                return curRule.GetIntervalsByOrdered(date).Count() > 0;
                             }
                         }
-                        return days >= curZone1.AddDaysOutWH && curZone1.GetIntervalsByOrdered(date).Count() > 0;
+                        return days >= curRule.AddDaysOutWH && curRule.GetIntervalsByOrdered(date).Count() > 0;
                     }
-                    else if (days == curZone1.OrderBeforeDays)
+                    else if (days == curRule.OrderBeforeDays)
                     {
-                        var zoneBefore = GetDeliveryRule(date.AddDays(-curZone1.OrderBeforeDays), ZoneAddr);
-                        if (zoneBefore != null)
+                        var ruleBefore = GetDeliveryRule(date.AddDays(-curRule.OrderBeforeDays), ZoneAddr);
+                        if (ruleBefore != null)
                         {
-                            if (days >= zoneBefore.AddDaysOutWH)
+                            if (days >= ruleBefore.AddDaysOutWH)
                             {
-                                return curZone1.GetIntervalsByOrdered(date).Count() > 0;
+                                return curRule.GetIntervalsByOrdered(date).Count() > 0;
                             }
-                            else if (zoneBefore.AddDaysInWH == 0 && zoneBefore.WorkingHourNextDay != 0 && days == 1 && hour < zoneBefore.WorkingHour)
+                            else if (ruleBefore.AddDaysInWH == 0 && ruleBefore.WorkingHourNextDay != 0 && days == 1 && hour < ruleBefore.WorkingHour)
                             {
-                                return curZone1.GetIntervalsByOrdered(date).Count() > 0;
+                                return curRule.GetIntervalsByOrdered(date).Count() > 0;
                             }
                             else
                             {
-                                return zoneBefore.AddDaysInWH >= days && hour < zoneBefore.WorkingHour && curZone1.GetIntervalsByOrdered(date).Count() > 0;
+                                return ruleBefore.AddDaysInWH >= days && hour < ruleBefore.WorkingHour && curRule.GetIntervalsByOrdered(date).Count() > 0;
                             }
                         }
                         else
                         {
                             // If today has no rule, only OrderBeforeMaxHour is checked, and the
                             // slot intervals are not checked.
-                            if (curZone1.OrderBeforeMaxHour > hour)
+                            if (curRule.OrderBeforeMaxHour > hour)
                             {
                                 return true;
                             }

@@ -102,13 +102,13 @@ namespace CALMENO.ClassLibrary
         {
             get
             {
-                var reseult = string.Empty;
+                var result = string.Empty;
 
                 if (DeliveryWkDays != null && DeliveryWkDays.Count() > 0)
                 {
                     if (DeliveryWkDays.Count() == 7 && DeliveryWkDays.All(dwk => dwk.DeliveryRule != null))
                     {
-                        reseult = "Ежедневно";
+                        result = CalendarStatic.EveryDay;
                     }
                     else
                     {
@@ -128,7 +128,7 @@ namespace CALMENO.ClassLibrary
                             {
                                 if (current != string.Empty)
                                 {
-                                    reseult += string.IsNullOrEmpty(reseult) ?
+                                    result += string.IsNullOrEmpty(result) ?
                                         current + (string.IsNullOrEmpty(lastday) ? string.Empty : "-" + lastday) :
                                         "," + current + (string.IsNullOrEmpty(lastday) ? string.Empty : "-" + lastday);
                                 }
@@ -144,7 +144,7 @@ namespace CALMENO.ClassLibrary
                                 if (workDay.WkDay - curInt > 1)
                                 {
                                     if (current != string.Empty)
-                                        reseult += string.IsNullOrEmpty(reseult) ?
+                                        result += string.IsNullOrEmpty(result) ?
                                                                     current + (string.IsNullOrEmpty(lastday) ? string.Empty : "-" + lastday) :
                                                                     "," + current + (string.IsNullOrEmpty(lastday) ? string.Empty : "-" + lastday);
                                     current = CalendarStatic.DayShortNames[workDay.WkDay];
@@ -164,14 +164,14 @@ namespace CALMENO.ClassLibrary
                         }
                         if (current != string.Empty)
                         {
-                            reseult += string.IsNullOrEmpty(reseult) ?
+                            result += string.IsNullOrEmpty(result) ?
                                 current + (string.IsNullOrEmpty(lastday) ? string.Empty : "-" + lastday) :
                                 "," + current + (string.IsNullOrEmpty(lastday) ? string.Empty : "-" + lastday);
                         }
                     }
 
                 }
-                return reseult;
+                return result;
             }
         }
 

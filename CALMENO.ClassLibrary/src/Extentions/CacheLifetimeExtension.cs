@@ -15,11 +15,11 @@ namespace CALMENO.ClassLibrary.Extentions
         public static TimeSpan? GetLifeTime(this CacheDefinitions collection) => LifeTimeCache.GetOrAdd(collection, v =>
         {
             // The null-conditional covers values with no declared field, such as a cast integer.
-            var attributtes = (CacheLifetimeAttribute[])v.GetType().GetField(v.ToString())?.GetCustomAttributes(typeof(CacheLifetimeAttribute), false);
+            var attributes = (CacheLifetimeAttribute[])v.GetType().GetField(v.ToString())?.GetCustomAttributes(typeof(CacheLifetimeAttribute), false);
             // A member without the attribute caches null, meaning it has no lifetime.
-            if (attributtes == null || attributtes.Length == 0)
+            if (attributes == null || attributes.Length == 0)
                 return null;
-            return attributtes[0].Lifetime;
+            return attributes[0].Lifetime;
         });
     }
 }

@@ -13,12 +13,12 @@ namespace CALMENO.ClassLibrary.Extentions
 
         public static string GetString(this Enum collection) => Status.GetOrAdd(collection, v =>
         {
-            var attributtes = (StringValueAttibute[])v.GetType().GetField(v.ToString())?.GetCustomAttributes(typeof(StringValueAttibute), false);
+            var attributes = (StringValueAttibute[])v.GetType().GetField(v.ToString())?.GetCustomAttributes(typeof(StringValueAttibute), false);
             // Values without the attribute cache and return null, unlike GetEnumDescription, which
             // falls back to the member name.
-            if (attributtes == null || attributtes.Length == 0)
+            if (attributes == null || attributes.Length == 0)
                 return null;
-            return attributtes[0].Value;
+            return attributes[0].Value;
         });
     }
 }
