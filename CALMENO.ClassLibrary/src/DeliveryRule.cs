@@ -44,7 +44,7 @@ namespace CALMENO.ClassLibrary
         public List<Interval> GetIntervalsByOrdered(DateTime date)
         {
             var result = new List<Interval>();
-            List<Interval> intervals = new List<Interval>();
+            List<Interval> intervals;
             if (DateTime.Today != date)
             {
                 intervals =

@@ -141,9 +141,9 @@ namespace CALMENO.ClassLibrary
                 {
                     if (this.PrefixAsSuffix)
                     {
-                        return this.Id.ToString().PadLeft(6, '0').ToString() + this.prefix;
+                        return this.Id.ToString().PadLeft(6, '0') + this.prefix;
                     }
-                    else return this.prefix + this.Id.ToString().PadLeft(6, '0').ToString();
+                    else return this.prefix + this.Id.ToString().PadLeft(6, '0');
                 }
                 else return this.Id.ToString().PadLeft(6, '0');
             }

@@ -151,7 +151,7 @@ namespace CALMENO.RestLibrary
                 {
                     HttpStatusCode = (HttpStatusCode)response.StatusCode,
                     // Only a 200 reply with a body is packed; error replies keep their own text.
-                    ResponseData = packed && response.StatusCode == 200 && !string.IsNullOrEmpty(responsestring) ? CALMENO.RestLibrary.Compress.Unzip(Convert.FromBase64String(responsestring.Substring(1, responsestring.Length - 2))) : responsestring
+                    ResponseData = packed && response.StatusCode == 200 && !string.IsNullOrEmpty(responsestring) ? Compress.Unzip(Convert.FromBase64String(responsestring.Substring(1, responsestring.Length - 2))) : responsestring
                 };
             }
             catch (FlurlHttpTimeoutException)

@@ -504,27 +504,27 @@ namespace Com.Galvorio.Torrelio.Stats {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.galvorio.torrelio.stats']/class[@name='BuildConfig']/field[@name='APPLICATION_ID']"
 		[Register ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "com.galvorio.torrelio.stats";
+		public const string ApplicationId = "com.galvorio.torrelio.stats";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.galvorio.torrelio.stats']/class[@name='BuildConfig']/field[@name='BUILD_TYPE']"
 		[Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.galvorio.torrelio.stats']/class[@name='BuildConfig']/field[@name='DEBUG']"
 		[Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.galvorio.torrelio.stats']/class[@name='BuildConfig']/field[@name='FLAVOR']"
 		[Register ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.galvorio.torrelio.stats']/class[@name='BuildConfig']/field[@name='VERSION_CODE']"
 		[Register ("VERSION_CODE")]
-		public const int VersionCode = (int) -1;
+		public const int VersionCode = -1;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.galvorio.torrelio.stats']/class[@name='BuildConfig']/field[@name='VERSION_NAME']"
 		[Register ("VERSION_NAME")]
-		public const string VersionName = (string) "";
+		public const string VersionName = "";
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.galvorio.torrelio.stats']/class[@name='BuildConfig']/constructor[@name='BuildConfig' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
 		public unsafe BuildConfig () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
